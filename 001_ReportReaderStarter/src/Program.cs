@@ -340,7 +340,7 @@ namespace ReportReaderStarter
             { /* no problem if this doesn't work */ }
             foreach (string afil in files)
             {
-                string shortafil = afil.Substring(afil.LastIndexOf("\\") + 1);
+                string shortafil = Path.GetFileName(afil);
                 // Only the first three version parts are compared; the fourth is ignored.
                 Match m = Regex.Match(afil, "(\\d+)\\.(\\d+)\\.(\\d+)\\.(\\d+)");
                 int first = short.Parse(m.Groups[1].Value);
