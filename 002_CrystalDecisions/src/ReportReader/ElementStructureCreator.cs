@@ -180,7 +180,7 @@ namespace ReportReader
                 commonProps.SuppressIfDuplicated = Utils.createValueHolderBoolean(objData.viBoolean);
 
                 CRPrintEngine.PrintEngine.getObjectFormat(context.oldApiID, nthTextObject, (short)CRPrintEngine.PrintEngine.ObjectFormatReadSortEnum.crObjectFormatTypeReadEnableCanGrow, ref objData);
-                commonProps.SuppressIfDuplicated = Utils.createValueHolderBoolean(objData.viBoolean);
+                commonProps.CanGrow = Utils.createValueHolderBoolean(objData.viBoolean);
 
                 // For text objects the line limit is taken from the object itself rather than from
                 // the print engine.

@@ -57,6 +57,7 @@ namespace ReportReader
                         Element tab = new Element();
                         tab.type = "TextPart";
                         tab.TextData = Utils.createTextData("\t");
+                        paragraphParts.Add(tab);
                     }
                     else if (pe.Kind == CrParagraphElementKindEnum.crParagraphElementKindInvalid)
                     {

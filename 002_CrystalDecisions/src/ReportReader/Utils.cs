@@ -892,7 +892,7 @@ namespace ReportReader
         {
             try
             {
-                string p = Process.GetCurrentProcess().MainModule.FileName;
+                string p = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 string path = System.IO.Path.GetDirectoryName(p);
                 StreamReader f = new StreamReader(path + @"\fontmappings.xml");
                 XmlReader reader = XmlReader.Create(f,
