@@ -187,8 +187,8 @@ namespace CRPrintEngine
         private static short Handle(ReportObject o)
         {
             if (o == null) return -1;
-            objects.Add(o);
-            return (short)(objects.Count - 1);
+            if (!objects.Contains(o)) objects.Add(o);
+            return (short)objects.IndexOf(o);
         }
 
         private static ReportObject Object(int handle) => handle >= 0 && handle < objects.Count ? objects[handle] : null;
@@ -255,8 +255,8 @@ namespace CRPrintEngine
         public static GroupOptions getGroupOptions(short job, int i)
         {
             Group g = Group(job, i);
-            Sort sort = SummarySort(job, g) ?? Doc(job).DataDefinition.Sorts.FirstOrDefault(s => s.SortField == g.ConditionField);
             Sort bySummary = SummarySort(job, g);
+            Sort sort = bySummary ?? Doc(job).DataDefinition.Sorts.FirstOrDefault(s => s.SortField == g.ConditionField);
             GroupOptions options = new GroupOptions();
             options.condition = (short)(g.Options is DateGroupOptions date ? (int)date.DateCondition
                 : g.Options is BooleanGroupOptions boolean ? (int)boolean.BooleanCondition : 0);

@@ -94,7 +94,7 @@ namespace CrystalDecisions.ReportAppServer
                     p.SetValue(parent, child);
                     return;
                 }
-                if (Add(p.GetValue(parent), child)) return;
+                if (ItemAdder(p.PropertyType) != null && Add(p.GetValue(parent), child)) return;
             }
             throw new FormatException(parent.GetType().Name + " cannot hold a " + child.GetType().Name);
         }

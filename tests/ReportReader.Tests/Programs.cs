@@ -21,6 +21,8 @@ namespace ReportReader.Tests
 
         internal static readonly string Examples = Path.GetFullPath(Path.Combine(Folder, "..", "examples"));
 
+        internal static readonly string Data = Path.GetFullPath(Path.Combine(Folder, "..", "tests", "ReportReader.Tests", "data"));
+
         internal class Result
         {
             internal int ExitCode;

@@ -366,10 +366,9 @@ namespace ReportReader
                             // when no entry with the same name was found.
                             foreach (Field f in xmlReport.SummaryFields)
                             {
-                                if (fi.Name.Equals(f.Name))
+                                if (fi.Name[0].value.Equals(f.Name[0].value))
                                 {
                                     alreadyPresent = true;
-                                    break;
                                 }
                                 tmpFields.Add(f);
 
