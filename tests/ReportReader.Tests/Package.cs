@@ -43,7 +43,7 @@ namespace ReportReader.Tests
             return package;
         }
 
-        internal XElement Xml(string entry) => XDocument.Load(new MemoryStream(Entries[entry])).Root;
+        internal XElement Xml(string entry) => XDocument.Load(new MemoryStream(Entries[entry]), LoadOptions.PreserveWhitespace).Root;
 
         internal XElement Content => Xml("content.xml");
 
