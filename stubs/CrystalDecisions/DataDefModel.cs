@@ -4,8 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Linq;
-using CrystalDecisions.ReportAppServer.Controllers;
 
 namespace CrystalDecisions.ReportAppServer.DataDefModel
 {

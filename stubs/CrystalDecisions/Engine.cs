@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using CrystalDecisions.ReportAppServer;
 using CrystalDecisions.ReportAppServer.ClientDoc;
-using CrystalDecisions.ReportAppServer.Controllers;
 using CrystalDecisions.Shared;
 using Ras = CrystalDecisions.ReportAppServer.DataDefModel;
 

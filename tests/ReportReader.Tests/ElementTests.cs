@@ -85,7 +85,9 @@ namespace ReportReader.Tests
         {
             XElement title = All("Text").Single(e => e.Attribute("x_position").Value == "120");
             XElement common = Block(title, "CommonProperties");
-            Assert.Equal(new[] { "true", "2", "true", "2", "Report title" }, Values(common, "CanGrow", "CanGrowCount", "SuppressIfDuplicated", "HorizontalAlign", "QuickInfoText"));
+            // Both come from the print engine for a text object.
+            Assert.Equal(new[] { "false", "true" }, Values(common, "CanGrow", "SuppressIfDuplicated"));
+            Assert.Equal(new[] { "2", "2", "Report title" }, Values(common, "CanGrowCount", "HorizontalAlign", "QuickInfoText"));
             Assert.Equal("PageNumber > 1", Formula(common, "suppress"));
             XElement border = Block(title, "BorderProperties");
             Assert.Equal(new[] { "1", "2", "3", "4", "16777215", "255", "true" },
