@@ -357,8 +357,9 @@ namespace CRPrintEngine
             return true;
         }
 
-        private static ReportObject ObjectInSection(short job, short sectionCode, short index) =>
-            Doc(job)?.ReportDefinition.Sections.ElementAtOrDefault(sectionCode)?.ReportObjects.ElementAtOrDefault(index);
+        private static Section Section(short job, short sectionCode) => Doc(job)?.ReportDefinition.Sections.ElementAtOrDefault(sectionCode);
+
+        private static ReportObject ObjectInSection(short job, short sectionCode, short index) => Section(job, sectionCode)?.ReportObjects.ElementAtOrDefault(index);
 
         public static short getNthObjectInSection(short job, short sectionCode, short index) => Handle(ObjectInSection(job, sectionCode, index));
 
@@ -410,7 +411,7 @@ namespace CRPrintEngine
 
         /// <summary>The index-th subreport of the section.</summary>
         public static short getSubreportHandle(short job, short sectionCode, short index) =>
-            Handle(Doc(job)?.ReportDefinition.Sections.ElementAtOrDefault(sectionCode)?.ReportObjects.OfType<SubreportObject>().ElementAtOrDefault(index));
+            Handle(Section(job, sectionCode)?.ReportObjects.OfType<SubreportObject>().ElementAtOrDefault(index));
 
         public static bool getSubreportInfo(short job, short handle, ref SubreportInfo info)
         {

@@ -47,10 +47,6 @@ namespace ReportReader.Tests
 
         internal XElement Content => Xml("content.xml");
 
-        /// <summary>The element of the given type at the given x position.</summary>
-        internal XElement Element(string type, int x) =>
-            Content.Descendants(Ns + "Element").Single(e => (string)e.Attribute("type") == type && (string)e.Attribute("x_position") == x.ToString());
-
         /// <summary>The value of a property (a ValueHolder child) of e.</summary>
         internal static string Value(XElement e, string property) => (string)e.Element(Ns + property)?.Attribute("value");
 
