@@ -85,7 +85,7 @@ namespace ReportReader.Tests
 
                 starter.StandardInput.WriteLine("GET\t" + Simple + "\t" + first);
                 answered(1);
-                using (Process kill = Process.Start("pkill", "-f \"ReportReaderNET.exe -r\""))
+                using (Process kill = Process.Start("pkill", "-P " + starter.Id))
                 {
                     kill.WaitForExit();
                     Assert.Equal(0, kill.ExitCode);
