@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using Xunit;
@@ -26,6 +27,18 @@ namespace ReportReader.Tests
             Assert.Equal("Pm-Orders.CustomerId", Value(sub.Element(Ns + "PromptFields").Element(Ns + "Field"), "Name"));
             Assert.Equal("{Customer.Id} = {?Pm-Orders.CustomerId}", sub.Element(Ns + "Field").Descendants(Ns + "Text").Single().Value);
             Assert.Equal("Customer.Name", sub.Descendants(Ns + "Element").Single().Element(Ns + "Reference").Attribute("value").Value);
+        }
+
+        [Fact]
+        public void PicturesOfTheMainReportAndItsSubreportTakeDistinctNames()
+        {
+            Package package = Convert(Path.Combine(Programs.Data, "pictures.xml"));
+
+            string[] names = package.Content.Descendants(Ns + "PictureProperties").Concat(package.Xml("Sub_1/content.xml").Descendants(Ns + "PictureProperties"))
+                .Select(p => "Pictures/" + p.Element(Ns + "Reference").Attribute("value").Value).ToArray();
+            Assert.Equal(new[] { "Pictures/1.bmp", "Pictures/4.bmp", "Pictures/2.bmp", "Pictures/3.bmp" }, names);
+            Assert.Equal(new[] { "before.bmp", "after.bmp", "first.bmp", "second.bmp" }.Select(f => File.ReadAllBytes(Path.Combine(Programs.Data, f))),
+                names.Select(n => package.Entries[n]));
         }
     }
 }

@@ -38,6 +38,9 @@ namespace ReportReader
             // Subreport IDs come from the parent's counter, so they start at 1 and never collide
             // with the main report's 0; only the direct parent's counter is used.
             this.reportID = ++parent.idCounter;
+            // Pictures of all reports share one Pictures folder, so a subreport numbers on from
+            // its parent's count.
+            this.imageID = parent.imageID;
             this.parent = parent;
             this.oldApiID = oldApiID;
         }

@@ -127,6 +127,7 @@ namespace ReportReader
             }
             ReportReaderContext subContext = new ReportReaderContext(oldDoc, clientDoc, subDoc, context);
             new ReportStructureCreator(subContext, xmlReport).extractInto(xmlReport, subContext, clientDoc.DatabaseController, clientDoc.DataDefController, clientDoc.ReportOptions, clientDoc.Document.PrintOptions, clientDoc.Document.SummaryInfo);
+            context.imageID = subContext.imageID;
             
             MemoryStream stream = new MemoryStream();
             TextWriter xmlWriter = new StreamWriter(stream);
