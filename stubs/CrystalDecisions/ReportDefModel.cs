@@ -124,8 +124,8 @@ namespace CrystalDecisions.ReportAppServer.ReportDefModel
         public Area PageFooterArea => First(CrAreaSectionKindEnum.crAreaSectionKindPageFooter);
         public Area DetailArea => First(CrAreaSectionKindEnum.crAreaSectionKindDetail);
 
-        /// <summary>The header area of group i.</summary>
-        public Area this[int i] => Areas.Where(a => a.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupHeader).ElementAt(i);
+        /// <summary>The header areas by group, the outermost first.</summary>
+        public List<Area> GroupHeaderArea => Areas.Where(a => a.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupHeader).ToList();
 
         /// <summary>The footer areas by group: the innermost group's footer comes first in the report.</summary>
         public List<Area> GroupFooterArea => Areas.Where(a => a.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupFooter).Reverse().ToList();

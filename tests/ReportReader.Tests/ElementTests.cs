@@ -178,6 +178,18 @@ namespace ReportReader.Tests
         }
 
         [Fact]
+        public void CrossTabCellsReferenceTheSummariesKeptAfterASkippedOne()
+        {
+            XElement crossTab = Convert(Path.Combine(Programs.Data, "crosstab.xml")).Content.Descendants(Ns + "Element").Single(e => e.Attribute("type").Value == "Crosstab");
+            Assert.Equal(new[] { "crosstabsum0:{Orders.Amount}" }, Block(crossTab, "SummaryFields").Elements(Ns + "Field")
+                .Select(f => f.Attribute("id").Value + ":" + f.Element(Ns + "Reference").Attribute("value").Value));
+            string[] cellReferences = crossTab.Elements(Ns + "Element").Where(e => e.Attribute("type").Value == "CrosstabCell")
+                .SelectMany(c => c.Descendants(Ns + "Reference")).Select(r => r.Attribute("value").Value).ToArray();
+            Assert.NotEmpty(cellReferences);
+            Assert.All(cellReferences, r => Assert.Equal("#crosstabsum0", r));
+        }
+
+        [Fact]
         public void FontMappingsBesideTheProgramRenameAndResizeFonts()
         {
             string mappings = Path.Combine(Programs.Folder, "fontmappings.xml");

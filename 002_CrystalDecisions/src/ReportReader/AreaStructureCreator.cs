@@ -77,7 +77,7 @@ namespace ReportReader
             return areaPair;
         }
         /// <summary>
-        /// i selects the group at the same index in three places: the header area, GroupFooterArea
+        /// i selects the group at the same index in three places: GroupHeaderArea, GroupFooterArea
         /// and DataDefinition.Groups.
         /// </summary>
         internal ReportGroup extractGroupAreaPair(int i, Report xmlReport)
@@ -86,7 +86,7 @@ namespace ReportReader
 
             ReportGroupArea header = new ReportGroupArea();
             header.type = "GroupHeader";
-            ISCRArea headerArea = doc.ReportDefinition[i];
+            ISCRArea headerArea = doc.ReportDefinition.GroupHeaderArea[i];
             header.AreaProperties = new AreaProperties();
             extractAreaProperties(header.AreaProperties, headerArea.Format);
             ssc.extractSections(header, headerArea.Sections, "GroupHeader");
@@ -110,11 +110,11 @@ namespace ReportReader
             ISCRField groupByField = g.ConditionField;
 
             Sort sort = null;
-            // Interface operands, so == compares references. A sort only matches if it holds the
-            // very field object used as the group condition.
+            // A sort matches when it sorts on the group's condition field, compared by formula
+            // form, since the data model may return distinct objects for the same field.
             foreach (Sort s in doc.DataDefController.DataDefinition.Sorts)
             {
-                if (s.SortField == groupByField)
+                if (s.SortField.FormulaForm.Equals(groupByField.FormulaForm))
                 {
                     sort = s;
                     break;

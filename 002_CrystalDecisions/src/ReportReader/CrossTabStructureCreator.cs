@@ -53,10 +53,11 @@ namespace ReportReader
                 CRPrintEngine.PrintEngine.getCrossTabSumInfo(this.context.oldApiID, oldAPIindex_crossTab, i, ref info);
                 referenceName = info.refname;
                 // Summaries without a reference name are skipped, and createField drops the
-                // no-summary placeholder too.
+                // no-summary placeholder too. The kept fields are numbered in turn, as the cells
+                // reference them.
                 if (referenceName != null && referenceName.Length > 0)
                 {
-                    f = createField("crosstabsum" + i, info);
+                    f = createField("crosstabsum" + rfields.Count, info);
                     if (f != null)
                     {
                         rfields.Add(f);

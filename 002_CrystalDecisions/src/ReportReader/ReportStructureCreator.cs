@@ -485,9 +485,9 @@ namespace ReportReader
                 bool isAGroup = false;
                 foreach (CrystalDecisions.ReportAppServer.DataDefModel.Group group in def.Groups)
                 {
-                    // Matching uses object identity, so a sort counts as a group sort only when
-                    // the data model returns the very same field object.
-                    if (object.ReferenceEquals(group.ConditionField, sort.SortField))
+                    // A sort counts as a group sort when it sorts on the group's condition field,
+                    // compared by formula form, since the data model may return distinct objects.
+                    if (group.ConditionField.FormulaForm.Equals(sort.SortField.FormulaForm))
                     {
                         isAGroup = true;
                         break;

@@ -873,7 +873,7 @@ namespace ReportReader
                         if (Math.Abs(dsize - atdsize) < Math.Abs(dsize - seledsize))
                         {
                             seledsize = atdsize;
-                            selres = mm.newsize / dsize;
+                            selres = mm.newsize / atdsize;
                             if (Math.Abs(dsize - atdsize) < 0.01)
                             {
                                 break;
@@ -894,11 +894,13 @@ namespace ReportReader
             {
                 string p = System.Reflection.Assembly.GetExecutingAssembly().Location;
                 string path = System.IO.Path.GetDirectoryName(p);
-                StreamReader f = new StreamReader(path + @"\fontmappings.xml");
-                XmlReader reader = XmlReader.Create(f,
-                    new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null });
-                XmlSerializer xms = new XmlSerializer(typeof(FontMappings));
-                return (FontMappings)xms.Deserialize(reader);
+                using (StreamReader f = new StreamReader(path + @"\fontmappings.xml"))
+                using (XmlReader reader = XmlReader.Create(f,
+                    new XmlReaderSettings { DtdProcessing = DtdProcessing.Prohibit, XmlResolver = null }))
+                {
+                    XmlSerializer xms = new XmlSerializer(typeof(FontMappings));
+                    return (FontMappings)xms.Deserialize(reader);
+                }
             }
             catch (Exception)
             {
@@ -1025,7 +1027,7 @@ namespace ReportReader
                     trimAwayBrackets(fdef.FormulaForm)));
             }
 
-            CrystalDecisions.ReportAppServer.DataDefModel.Group g = f.Group;
+            CrystalDecisions.ReportAppServer.DataDefModel.Group g = f.SecondGroup;
             if (g != null)
             {
                 ISCRField fdef2 = g.ConditionField;
