@@ -1,6 +1,6 @@
 // Stand-in for the Crystal Reports SDK (CrystalDecisions.ReportAppServer.DataDefModel): the data
 // definition of a report as a report description gives it. The interfaces and enums that
-// 002_CrystalDecisions/src/CrystalDecisions already holds are implemented here, not repeated.
+// ReportReaderNET/src/CrystalDecisions already holds are implemented here, not repeated.
 using System;
 using System.Collections;
 using System.Collections.Generic;

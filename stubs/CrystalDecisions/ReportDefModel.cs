@@ -1,6 +1,6 @@
 // Stand-in for the Crystal Reports SDK (CrystalDecisions.ReportAppServer.ReportDefModel): the
 // report definition (areas, sections, report objects and their formats) as a report description
-// gives it. The enums that 002_CrystalDecisions/src/CrystalDecisions already holds are used, not
+// gives it. The enums that ReportReaderNET/src/CrystalDecisions already holds are used, not
 // repeated.
 using System.Collections.Generic;
 using System.Linq;
