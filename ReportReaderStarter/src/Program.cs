@@ -161,19 +161,19 @@ namespace ReportReaderStarter
                 // Both streams are drained on their own threads so neither pipe can fill up and
                 // stall the child process.
                 Thread err = new Thread(consumeErrorStream);
-                Thread that = new Thread(consumeOutputStream);
+                Thread output = new Thread(consumeOutputStream);
 
                 errStream = readerProcess.StandardError;
                 outStream = readerProcess.StandardOutput;
 
                 err.Start();
-                that.Start();
+                output.Start();
 
                 readerProcess.WaitForExit();
 
                 // The joins run after the process exits so that all output has been relayed before
                 // the \x04 markers are written.
-                that.Join();
+                output.Join();
                 err.Join();
 
                 // After each legacy run, a \x04 on both stdout and stderr marks the end of that
@@ -215,10 +215,10 @@ namespace ReportReaderStarter
                 inStream.AutoFlush = true;
 
                 Thread err = new Thread(consumeErrorStream);
-                Thread that = new Thread(consumeOutputStream);
+                Thread output = new Thread(consumeOutputStream);
 
                 err.Start();
-                that.Start();
+                output.Start();
             }
         }
 
@@ -338,11 +338,11 @@ namespace ReportReaderStarter
             { files.AddRange(Directory.GetDirectories(gacPath)); }
             catch (IOException)
             { /* no problem if this doesn't work */ }
-            foreach (string afil in files)
+            foreach (string folder in files)
             {
-                string shortafil = Path.GetFileName(afil);
+                string folderName = Path.GetFileName(folder);
                 // Only the first three version parts are compared; the fourth is ignored.
-                Match m = Regex.Match(afil, "(\\d+)\\.(\\d+)\\.(\\d+)\\.(\\d+)");
+                Match m = Regex.Match(folder, "(\\d+)\\.(\\d+)\\.(\\d+)\\.(\\d+)");
                 int first = short.Parse(m.Groups[1].Value);
                 int second = short.Parse(m.Groups[2].Value);
                 int third = short.Parse(m.Groups[3].Value);
@@ -355,7 +355,7 @@ namespace ReportReaderStarter
                 {
                     // GAC folder names have the form version__token. For example,
                     // "13.0.2000.0__692fbea5521e1304" yields "13.0.2000.0".
-                    version = shortafil.Substring(0, shortafil.IndexOf('_'));
+                    version = folderName.Substring(0, folderName.IndexOf('_'));
                     highestVersion[0] = first;
                     highestVersion[1] = second;
                     highestVersion[2] = third;
