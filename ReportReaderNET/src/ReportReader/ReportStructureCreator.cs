@@ -220,7 +220,7 @@ namespace ReportReader
             CRPrintEngine.PrintEngine.ReportOptions oldOptions = new CRPrintEngine.PrintEngine.ReportOptions();
             // Null conversion and group tree visibility are read from the print engine, so they
             // are written only when that call succeeds.
-            bool hasOldOptions = CRPrintEngine.PrintEngine.fetchReportOptions((short)context.oldApiID, ref oldOptions);
+            bool hasOldOptions = CRPrintEngine.PrintEngine.fetchReportOptions(context.oldApiID, ref oldOptions);
             if (hasOldOptions)
             {
                 properties.ConvertNullValuesToDefault = Utils.createValueHolderBoolean(
@@ -237,7 +237,7 @@ namespace ReportReader
             short reportType = 0;
             // reportType stays 0 when the call does not set it, and then no multi-column or label
             // properties are written.
-            bool hasReportKind = CRPrintEngine.PrintEngine.fetchReportKind((short)context.oldApiID, ref reportType, ref reportKind);
+            bool hasReportKind = CRPrintEngine.PrintEngine.fetchReportKind(context.oldApiID, ref reportType, ref reportKind);
 
             if (reportType > 0)
             {
@@ -321,7 +321,7 @@ namespace ReportReader
         internal static int getPaperHeight(CrystalDecisions.ReportAppServer.ReportDefModel.PrintOptions printOptions)
         {
             if ( printOptions.PageMargins == null )
-                return ((printOptions.PageContentHeight));
+                return printOptions.PageContentHeight;
             return (printOptions.PageMargins.Top + printOptions.PageMargins.Bottom + printOptions.PageContentHeight) ;
         }
 
@@ -332,7 +332,7 @@ namespace ReportReader
         internal static int getPaperWidth(CrystalDecisions.ReportAppServer.ReportDefModel.PrintOptions printOptions)
         {
             if ( printOptions.PageMargins == null )
-                return ((printOptions.PageContentWidth));
+                return printOptions.PageContentWidth;
             return (printOptions.PageMargins.Left + printOptions.PageMargins.Right + printOptions.PageContentWidth );
         }
 
@@ -344,13 +344,13 @@ namespace ReportReader
         {
             List<Field> groupFields = new List<Field>();
 
-            int torlavikId = 0;
+            int groupIndex = 0;
             foreach (CrystalDecisions.ReportAppServer.DataDefModel.Group group in def.Groups)
             {
                 Field groupField = new Field();
                 groupField.type = "GroupNameField";
                 groupField.valueType = Utils.getValueType(group.ConditionField.Type).ToString();
-                groupField.GroupNumber = Utils.createValueHolderInt(torlavikId) ;
+                groupField.GroupNumber = Utils.createValueHolderInt(groupIndex) ;
                 groupField.GroupNumberType = Utils.createValueHolderInt(0) ; //==Outer
                 groupField.Reference = new Reference[] { Utils.createFieldReference("id", "GroupNameField", 
                                                                     group.ConditionField.FormulaForm) };
@@ -363,7 +363,7 @@ namespace ReportReader
                 try
                 {
                     CRPrintEngine.PrintEngine.GroupOptions options = CRPrintEngine.PrintEngine.getGroupOptions
-                                ((short)context.oldApiID, torlavikId);
+                                (context.oldApiID, groupIndex);
                     // A boolean group takes its print section from the print engine condition
                     // instead, which overrides any earlier value.
                     if (group.ConditionField.Type == CrFieldValueTypeEnum.crFieldValueTypeBooleanField)
@@ -377,7 +377,7 @@ namespace ReportReader
                     //when no group options...
                 }
                 groupFields.Add(groupField);
-                torlavikId++;
+                groupIndex++;
             }
 
             xmlReport.GroupNameFields = groupFields.ToArray();
@@ -652,7 +652,6 @@ namespace ReportReader
             foreach (ISCRParameterField param in fields)
             {
                 Field parameter = new Field();
-                ISCRValues values = param.CurrentValues;
 
                 parameter.type = "PromptVarField";
                 parameter.valueType = Utils.getValueType(param.Type).ToString();
@@ -689,9 +688,9 @@ namespace ReportReader
                     xmlValue.description = pValue.Description;
                     defaultValues.Add(xmlValue);
                 }
-                FieldDefaultPromptValues values1 = new FieldDefaultPromptValues();
-                values1.DefaultValue = defaultValues.ToArray();
-                parameter.DefaultPromptValues = new FieldDefaultPromptValues[] { values1 };
+                FieldDefaultPromptValues defaultPromptValues = new FieldDefaultPromptValues();
+                defaultPromptValues.DefaultValue = defaultValues.ToArray();
+                parameter.DefaultPromptValues = new FieldDefaultPromptValues[] { defaultPromptValues };
                 
                 // StructSize must be filled in before the native call, which reads it to learn the
                 // size of the struct.
@@ -699,14 +698,14 @@ namespace ReportReader
                 paraminfo.StructSize = (short)Marshal.SizeOf(paraminfo);
                 // A parameter type of 1 marks a stored procedure parameter; only these read
                 // procedure info.
-                if (CRPrintEngine.PrintEngine.getNthParameterType((short)context.oldApiID, parameterIndex) == 1)
+                if (CRPrintEngine.PrintEngine.getNthParameterType(context.oldApiID, parameterIndex) == 1)
                 {
-                    if (CRPrintEngine.PrintEngine.getNthParameterField((short)context.oldApiID, parameterIndex, ref paraminfo)) {
+                    if (CRPrintEngine.PrintEngine.getNthParameterField(context.oldApiID, parameterIndex, ref paraminfo)) {
                         CRPrintEngine.PrintEngine.StoredProcedure storedProcedure = new CRPrintEngine.PrintEngine.StoredProcedure();
                         storedProcedure.StructSize = (short)Marshal.SizeOf(storedProcedure);
                         // storedProcedureIndex counts only procedure parameters, so it runs behind
                         // parameterIndex whenever other parameters come first.
-                        if (CRPrintEngine.PrintEngine.getNthParamInfo((short)context.oldApiID,
+                        if (CRPrintEngine.PrintEngine.getNthParamInfo(context.oldApiID,
                                     storedProcedureIndex++, ref storedProcedure))
                         {
 
@@ -760,8 +759,8 @@ namespace ReportReader
         /// </summary>
         private ValueHolderString[] getTablesourceName(CrystalDecisions.ReportAppServer.Controllers.DataDefController dataDefController, string param)
         {
-            short torlavikCount = 0;
-            // torlavikCount counts every table, not only procedures, so it follows the print engine
+            short tableIndex = 0;
+            // tableIndex counts every table, not only procedures, so it follows the print engine
             // table index.
             foreach (CrystalDecisions.ReportAppServer.DataDefModel.Table table in dataDefController.Database.Tables)
             {
@@ -770,11 +769,11 @@ namespace ReportReader
                     CRPrintEngine.PrintEngine.StoredProcedure storedProcedure = new CRPrintEngine.PrintEngine.StoredProcedure();
                     storedProcedure.StructSize = (short)Marshal.SizeOf(storedProcedure);
                     
-                    short params_n = CRPrintEngine.PrintEngine.getNthTableNParams((short)context.oldApiID, torlavikCount);
+                    short params_n = CRPrintEngine.PrintEngine.getNthTableNParams(context.oldApiID, tableIndex);
                     for (short j = 0; j < params_n; j++)
                     {
                         if (CRPrintEngine.PrintEngine.getNthTableNthParamInfo(
-                                    (short)context.oldApiID, torlavikCount, j, ref storedProcedure))
+                                    context.oldApiID, tableIndex, j, ref storedProcedure))
                         {
                             // Table parameter names here are read in double-byte mode, while the
                             // name passed in was read in single-byte mode.
@@ -782,21 +781,21 @@ namespace ReportReader
                             if (value.Equals(param))
                             {
                                 // source found, lets query it
-                                IntPtr property = new IntPtr(0);
+                                IntPtr aliasHandle = new IntPtr(0);
 
-                                StringBuilder value2 = new StringBuilder();
+                                StringBuilder aliasName = new StringBuilder();
                                 // The first call returns the handle and the needed size; the
                                 // buffer is then grown to that size before the text is copied out.
                                 short size = 1;
-                                CRPrintEngine.PrintEngine.getNthTableAliasName((short)context.oldApiID, torlavikCount, ref property, ref size);
-                                value2.EnsureCapacity(size);
-                                CRPrintEngine.PrintEngine.getHandleStringW(property, value2, size);
-                                return Utils.createValueHolderString(Utils.trimAwayBrackets(value2.ToString()));
+                                CRPrintEngine.PrintEngine.getNthTableAliasName(context.oldApiID, tableIndex, ref aliasHandle, ref size);
+                                aliasName.EnsureCapacity(size);
+                                CRPrintEngine.PrintEngine.getHandleStringW(aliasHandle, aliasName, size);
+                                return Utils.createValueHolderString(Utils.trimAwayBrackets(aliasName.ToString()));
                             }
                         }
                     }                    
                 }
-                torlavikCount++;
+                tableIndex++;
             }
             return Utils.createValueHolderString("");
             
@@ -827,12 +826,12 @@ namespace ReportReader
                                         DataDefController datadefController, Report xmlReport)
         {
             List<Datasource> datasources = new List<Datasource>();
-            for ( short torlavikId = 0; torlavikId < tables.Count; torlavikId++)
+            for ( short tableIndex = 0; tableIndex < tables.Count; tableIndex++)
             {
-                CrystalDecisions.CrystalReports.Engine.Table table = tables[torlavikId];
+                CrystalDecisions.CrystalReports.Engine.Table table = tables[tableIndex];
                 // The old-model and new-model tables are paired by index, so both collections must
                 // list the tables in the same order.
-                CrystalDecisions.ReportAppServer.DataDefModel.ISCRTable scrTable = datadefController.Database.Tables[torlavikId];
+                CrystalDecisions.ReportAppServer.DataDefModel.ISCRTable scrTable = datadefController.Database.Tables[tableIndex];
                 Datasource xmlDs = new Datasource();
                 CrystalDecisions.Shared.ConnectionInfo info = table.LogOnInfo.ConnectionInfo;
                 xmlDs.host = info.ServerName;
@@ -870,7 +869,7 @@ namespace ReportReader
                         xmlDs = ds;
                     }
                 }
-                extractTablesources(xmlDs, table, scrTable, torlavikId);
+                extractTablesources(xmlDs, table, scrTable, tableIndex);
                 // Contains compares references, so a reused datasource is not added a second time.
                 if (!datasources.Contains(xmlDs)) {datasources.Add(xmlDs);}
 
@@ -1021,7 +1020,7 @@ namespace ReportReader
             
             // index must be the print engine table index; no Sql element is written when the
             // engine returns null.
-            String sqlQuery = CRPrintEngine.PrintEngine.getSQLQuery((short)context.oldApiID, index);
+            String sqlQuery = CRPrintEngine.PrintEngine.getSQLQuery(context.oldApiID, index);
             if (sqlQuery != null)
             {
                 source.Sql = new DatasourceTablesourceSql();
