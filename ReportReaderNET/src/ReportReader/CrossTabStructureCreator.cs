@@ -118,27 +118,27 @@ namespace ReportReader
             }
             // With margins on, every label and field is inset by 100 units on each side and each
             // band grows by twice that.
-            int showMargins = isShowCellMargins ? 100 : 0;
+            int margin = isShowCellMargins ? 100 : 0;
 
             // Example with 2 column groups, 1 row group, 2 summaries, a 4000 by 3000 object and no
             // margins: 2 + 2 * 2 = 6 label heights, 4 + 2 * 2 = 8 margin bands, labelWidth 4000 /
             // 4 = 1000, labelHeight 3000 / 6 = 500, rowWidth 1000, rowHeight 1000,
             // totalLabelHeight 1000. With margins labelHeight becomes (3000 - 800) / 6 = 366 after
             // integer truncation, rowHeight 932 and totalLabelHeight 1132.
-            short numAllElements = (short)((Math.Max(numColumnGroups, 1) + ((numRowGroups + 1)) * Math.Max(numSummaries, 1)));
-            short numTotals = (short)((Math.Max(numColumnGroups, 1) + (numRowGroups + 1)) * 2);
+            short numLabelHeights = (short)(Math.Max(numColumnGroups, 1) + (numRowGroups + 1) * Math.Max(numSummaries, 1));
+            short numMarginBands = (short)((Math.Max(numColumnGroups, 1) + (numRowGroups + 1)) * 2);
             // The divisor counts one column per column group, one grand-total column and at least
             // one row label column, so it is never below 2.
             int labelWidth = obj.Width / (numColumnGroups + 1 + Math.Max(numRowGroups, 1));
-            int labelHeight = (obj.Height - (numTotals * showMargins)) / numAllElements;
+            int labelHeight = (obj.Height - (numMarginBands * margin)) / numLabelHeights;
             int rowWidth = labelWidth * Math.Max(numRowGroups, 1);
-            int rowHeight = labelHeight * Math.Max(numSummaries, 1) + (showMargins * 2);
-            int totalLabelHeight = Math.Max(numColumnGroups, 1) * ((labelHeight) + (showMargins * 2));
+            int rowHeight = labelHeight * Math.Max(numSummaries, 1) + (margin * 2);
+            int totalLabelHeight = Math.Max(numColumnGroups, 1) * (labelHeight + margin * 2);
 
             List<Element> children = new List<Element>();
             // Index 0 puts the grand-total row in the bottom strip, below all row group strips.
-            Element crosstabRowElement = createCrossTabRowElement(obj, numRowGroups, showMargins, rowWidth, rowHeight, totalLabelHeight, 0);
-            crosstabRowElement.Element1 = new Element[] { createCrossTabTotalLabel(obj.Left + showMargins, obj.Top + totalLabelHeight + (rowHeight * numRowGroups + showMargins), rowWidth - 2 * showMargins, rowHeight - 2 * showMargins) };
+            Element crosstabRowElement = createCrossTabRowElement(obj, numRowGroups, margin, rowWidth, rowHeight, totalLabelHeight, 0);
+            crosstabRowElement.Element1 = new Element[] { createCrossTabTotalLabel(obj.Left + margin, obj.Top + totalLabelHeight + (rowHeight * numRowGroups + margin), rowWidth - 2 * margin, rowHeight - 2 * margin) };
             ElementBorderProperties rowTotAttr = new ElementBorderProperties();
             rowTotAttr.BackgroundColor = Utils.createValueHolderInt(crossTabInfo.colorTotalsRow);
             crosstabRowElement.BorderProperties = new ElementBorderProperties[1] { rowTotAttr };
@@ -147,40 +147,40 @@ namespace ReportReader
             //Rows
             for (int i = 1; i <= numRowGroups; i++)
             {
-                CRPrintEngine.PrintEngine.CrossTabGroupOptions nextOptions = new CrossTabGroupOptions();
-                nextOptions.StructSize = (short)Marshal.SizeOf(nextOptions);
+                CRPrintEngine.PrintEngine.CrossTabGroupOptions groupOptions = new CrossTabGroupOptions();
+                groupOptions.StructSize = (short)Marshal.SizeOf(groupOptions);
                 // A group whose options cannot be read gets no row element; the others keep their
                 // index-based positions, leaving its strip empty.
-                if (CRPrintEngine.PrintEngine.getCrossTabGroupOptions(this.context.oldApiID, oldAPIindex_crossTab, 0, i, ref nextOptions))
+                if (CRPrintEngine.PrintEngine.getCrossTabGroupOptions(this.context.oldApiID, oldAPIindex_crossTab, 0, i, ref groupOptions))
                 {
-                    crosstabRowElement = createCrossTabRowElement(obj, numRowGroups, showMargins, rowWidth, rowHeight, totalLabelHeight, i);
+                    crosstabRowElement = createCrossTabRowElement(obj, numRowGroups, margin, rowWidth, rowHeight, totalLabelHeight, i);
 
                     // Outer groups come first: group i's label sits in label column i - 1, starts
                     // at the top of the data area and spans its own strip plus every inner group's
                     // strip.
-                    int fieldX = obj.Left + ((i - 1) * labelWidth) + showMargins;
-                    int fieldY = obj.Top + totalLabelHeight + showMargins;
-                    int fieldWidth = labelWidth - 2 * showMargins;
-                    int fieldHeight = rowHeight * (numRowGroups - i + 1) - 2 * showMargins;
-                    Element fieldElement = createCrossTabField(fieldX, fieldY, fieldWidth, fieldHeight, 51, nextOptions);
+                    int fieldX = obj.Left + ((i - 1) * labelWidth) + margin;
+                    int fieldY = obj.Top + totalLabelHeight + margin;
+                    int fieldWidth = labelWidth - 2 * margin;
+                    int fieldHeight = rowHeight * (numRowGroups - i + 1) - 2 * margin;
+                    Element fieldElement = createCrossTabField(fieldX, fieldY, fieldWidth, fieldHeight, 51, groupOptions);
 
                     // The subtotal label for group i sits in its own strip, to the right of its
                     // group label, across the inner groups' label columns.
-                    fieldX = obj.Left + (i * labelWidth) + showMargins;
-                    fieldY = obj.Top + totalLabelHeight + (rowHeight * (numRowGroups - i)) + showMargins;
-                    fieldWidth = labelWidth * (numRowGroups - i) - (2 * showMargins);
-                    fieldHeight = rowHeight - 2 * showMargins;
+                    fieldX = obj.Left + (i * labelWidth) + margin;
+                    fieldY = obj.Top + totalLabelHeight + (rowHeight * (numRowGroups - i)) + margin;
+                    fieldWidth = labelWidth * (numRowGroups - i) - (2 * margin);
+                    fieldHeight = rowHeight - 2 * margin;
                     Element totalElement = createCrossTabTotalLabel(fieldX, fieldY, fieldWidth, fieldHeight);
                     crosstabRowElement.Element1 = new Element[] { fieldElement, totalElement };
                     ElementCrossTabRowProperties attributes = new ElementCrossTabRowProperties();
-                    attributes.SuppressSubTotal = Utils.createValueHolderBoolean(nextOptions.suppressSubTotal != 0);
-                    attributes.SuppressGroupLabel = Utils.createValueHolderBoolean(nextOptions.suppressLabel != 0);
+                    attributes.SuppressSubTotal = Utils.createValueHolderBoolean(groupOptions.suppressSubTotal != 0);
+                    attributes.SuppressGroupLabel = Utils.createValueHolderBoolean(groupOptions.suppressLabel != 0);
                     crosstabRowElement.CrossTabRowProperties = new ElementCrossTabRowProperties[1] { attributes };
                     ElementBorderProperties borderFormat = new ElementBorderProperties();
-                    borderFormat.BackgroundColor = Utils.createValueHolderInt(nextOptions.color);
+                    borderFormat.BackgroundColor = Utils.createValueHolderInt(groupOptions.color);
                     crosstabRowElement.BorderProperties = new ElementBorderProperties[1] { borderFormat };
                     Reference reference = new Reference();
-                    reference.value = nextOptions.name;
+                    reference.value = groupOptions.name;
                     reference.type = "field";
                     crosstabRowElement.Reference = new Reference[1] { reference };
                     children.Add(crosstabRowElement);
@@ -195,7 +195,7 @@ namespace ReportReader
             crosstabColumnElement.y_position = obj.Top.ToString();
             crosstabColumnElement.width = labelWidth.ToString();
             crosstabColumnElement.height = totalLabelHeight.ToString();
-            crosstabColumnElement.Element1 = new Element[] { createCrossTabTotalLabel(obj.Left + rowWidth + (labelWidth * numColumnGroups) + showMargins, obj.Top + showMargins, labelWidth - 2 * showMargins, totalLabelHeight - 2 * showMargins) };
+            crosstabColumnElement.Element1 = new Element[] { createCrossTabTotalLabel(obj.Left + rowWidth + (labelWidth * numColumnGroups) + margin, obj.Top + margin, labelWidth - 2 * margin, totalLabelHeight - 2 * margin) };
             ElementBorderProperties columnTotAttr = new ElementBorderProperties();
             columnTotAttr.BackgroundColor = Utils.createValueHolderInt(crossTabInfo.colorTotalsColumn);
             crosstabColumnElement.BorderProperties = new ElementBorderProperties[1] { columnTotAttr };
@@ -203,39 +203,39 @@ namespace ReportReader
 
             for (int i = 1; i <= numColumnGroups; i++)
             {
-                CRPrintEngine.PrintEngine.CrossTabGroupOptions nextOptions = new CrossTabGroupOptions();
-                nextOptions.StructSize = (short)Marshal.SizeOf(nextOptions);
-                if (CRPrintEngine.PrintEngine.getCrossTabGroupOptions(this.context.oldApiID, oldAPIindex_crossTab, 1, i, ref nextOptions))
+                CRPrintEngine.PrintEngine.CrossTabGroupOptions groupOptions = new CrossTabGroupOptions();
+                groupOptions.StructSize = (short)Marshal.SizeOf(groupOptions);
+                if (CRPrintEngine.PrintEngine.getCrossTabGroupOptions(this.context.oldApiID, oldAPIindex_crossTab, 1, i, ref groupOptions))
                 {
                     crosstabColumnElement = createCrossTabColumnElement(obj, rowWidth, labelWidth, numColumnGroups, totalLabelHeight, i);
 
-                    int fieldX = obj.Left + rowWidth + showMargins;
+                    int fieldX = obj.Left + rowWidth + margin;
                     // Column group i's header takes the i-th band from the top, each band
                     // labelHeight plus both margins, and outer groups are wider because they span
                     // all inner groups.
-                    int fieldY = obj.Top + ((i - 1) * (labelHeight + (2 * showMargins))) + showMargins;
-                    int fieldWidth = labelWidth * (numColumnGroups - i + 1) - 2 * showMargins;
+                    int fieldY = obj.Top + ((i - 1) * (labelHeight + (2 * margin))) + margin;
+                    int fieldWidth = labelWidth * (numColumnGroups - i + 1) - 2 * margin;
                     int fieldHeight = labelHeight;
-                    Element fieldElement = createCrossTabField(fieldX, fieldY, fieldWidth, fieldHeight, 52, nextOptions);
+                    Element fieldElement = createCrossTabField(fieldX, fieldY, fieldWidth, fieldHeight, 52, groupOptions);
 
                     // The subtotal label for column group i sits below its header band, in its own
                     // column, and covers the remaining inner bands.
-                    fieldX = obj.Left + rowWidth + ((numColumnGroups - i) * labelWidth) + showMargins;
-                    fieldY = obj.Top + ((labelHeight + (2 * showMargins)) * i) + showMargins;
-                    fieldWidth = labelWidth - 2*showMargins;
-                    fieldHeight = labelHeight*(numColumnGroups - i) + (2 *showMargins * (numColumnGroups - i - 1));
+                    fieldX = obj.Left + rowWidth + ((numColumnGroups - i) * labelWidth) + margin;
+                    fieldY = obj.Top + ((labelHeight + (2 * margin)) * i) + margin;
+                    fieldWidth = labelWidth - 2*margin;
+                    fieldHeight = labelHeight*(numColumnGroups - i) + (2 *margin * (numColumnGroups - i - 1));
                     Element totalElement = createCrossTabTotalLabel(fieldX, fieldY, fieldWidth, fieldHeight);
                     
                     crosstabColumnElement.Element1 = new Element[] { fieldElement, totalElement };
                     ElementCrossTabColumnProperties attributes = new ElementCrossTabColumnProperties();
-                    attributes.SuppressSubTotal = Utils.createValueHolderBoolean(nextOptions.suppressSubTotal != 0);
-                    attributes.SuppressGroupLabel = Utils.createValueHolderBoolean(nextOptions.suppressLabel != 0);
+                    attributes.SuppressSubTotal = Utils.createValueHolderBoolean(groupOptions.suppressSubTotal != 0);
+                    attributes.SuppressGroupLabel = Utils.createValueHolderBoolean(groupOptions.suppressLabel != 0);
                     crosstabColumnElement.CrossTabColumnProperties = new ElementCrossTabColumnProperties[1] { attributes };
                     ElementBorderProperties borderFormat = new ElementBorderProperties();
-                    borderFormat.BackgroundColor = Utils.createValueHolderInt(nextOptions.color);
+                    borderFormat.BackgroundColor = Utils.createValueHolderInt(groupOptions.color);
                     crosstabColumnElement.BorderProperties = new ElementBorderProperties[1] { borderFormat };
                     Reference reference = new Reference();
-                    reference.value = nextOptions.name;
+                    reference.value = groupOptions.name;
                     reference.type = "field";
                     crosstabColumnElement.Reference = new Reference[1] { reference };
 
@@ -252,7 +252,7 @@ namespace ReportReader
                 // column groups and 1 row group the grid has 3 by 2 = 6 cells.
                 for (short j = 0; j <= numRowGroups; j++)
                 {
-                    children.Add(createCrossTabCell(numSummaries, j, i, cellX, cellY, labelWidth, labelHeight, rowHeight, showMargins));
+                    children.Add(createCrossTabCell(numSummaries, j, i, cellX, cellY, labelWidth, labelHeight, rowHeight, margin));
                 }
             }
 
@@ -332,14 +332,14 @@ namespace ReportReader
         }
 
         /// <summary>
-        /// rowIndex is the column group number here; group colCount sits right next to the row
+        /// columnIndex is the column group number; group colCount sits right next to the row
         /// labels and group 1 sits next to the grand-total column.
         /// </summary>
-        private static Element createCrossTabColumnElement(ReportObject obj, int rowWidth, int segmentWidth, int colCount, int colHeight, int rowIndex)
+        private static Element createCrossTabColumnElement(ReportObject obj, int rowWidth, int segmentWidth, int colCount, int colHeight, int columnIndex)
         {
             Element element = new Element();
             element.type = "CrosstabColumn";
-            element.x_position = (obj.Left + rowWidth + (segmentWidth * (colCount - rowIndex))).ToString();
+            element.x_position = (obj.Left + rowWidth + (segmentWidth * (colCount - columnIndex))).ToString();
             element.y_position = obj.Top.ToString();
             element.width = segmentWidth.ToString();
             element.height = colHeight.ToString();
@@ -354,7 +354,7 @@ namespace ReportReader
         {
             Element element = new Element();
             element.type = "CrosstabRow";
-            element.x_position = (obj.Left).ToString();
+            element.x_position = obj.Left.ToString();
             element.y_position = (obj.Top + colHeight + (rowHeight * (rowCount - rowIndex))).ToString();
             element.width = rowWidth.ToString();
             element.height = rowHeight.ToString();
@@ -367,20 +367,20 @@ namespace ReportReader
         /// </summary>
         private Element createCrossTabTotalLabel(int x, int y, int width, int height)
         {
-            Element element1 = new Element();
-            element1.type = "Text";
-            element1.x_position = x.ToString();
-            element1.y_position = y.ToString();
-            element1.width = width.ToString();
-            element1.height = height.ToString();
-            Element element2 = new Element();
-            element2.type = "Paragraph";
-            Element element3 = new Element();
-            element3.type = "TextPart";
-            element3.TextData = Utils.createTextData("Total");
-            element2.Element1 = new Element[] { element3 };
-            element1.Element1 = new Element[] { element2 };
-            return element1;
+            Element text = new Element();
+            text.type = "Text";
+            text.x_position = x.ToString();
+            text.y_position = y.ToString();
+            text.width = width.ToString();
+            text.height = height.ToString();
+            Element paragraph = new Element();
+            paragraph.type = "Paragraph";
+            Element textPart = new Element();
+            textPart.type = "TextPart";
+            textPart.TextData = Utils.createTextData("Total");
+            paragraph.Element1 = new Element[] { textPart };
+            text.Element1 = new Element[] { paragraph };
+            return text;
         }
 
         /// <summary>
