@@ -106,7 +106,7 @@ namespace ReportReader
             elementChart2Properties.Orientation.value = "horizontal";
 
             // legend
-            ISCRChartStyleInternal chartStyleInternal = (chartObj.ChartStyle as ISCRChartStyleInternal);
+            ISCRChartStyleInternal chartStyleInternal = chartObj.ChartStyle as ISCRChartStyleInternal;
             elementChart2Properties.Legend = new ElementChart2PropertiesLegend();
             elementChart2Properties.Legend.placement = getLegendPlacement(chartStyleInternal.LegendPosition);
             ElementChart2PropertiesLegendLabel legendLabel = new ElementChart2PropertiesLegendLabel();
@@ -114,7 +114,7 @@ namespace ReportReader
 
             // plot element
             elementChart2Properties.Plot = new ElementChart2PropertiesPlot();
-            elementChart2Properties.Plot.style = getChartStyle(chartObj.ChartStyle as ISCRChartStyleInternal);
+            elementChart2Properties.Plot.style = getChartStyle(chartStyleInternal);
             elementChart2Properties.Plot.ColorBySeries = Utils.createValueHolderBoolean(false);
             ElementChart2PropertiesPlotDataset dataset = new ElementChart2PropertiesPlotDataset();
             dataset.type = getDatasetType(chartObj, fieldSelectType);
@@ -246,9 +246,9 @@ namespace ReportReader
             primaryAxis.AxisTitle = new AxisAxisTitle[1] { primaryAxisTitle };
             AxisLabel primaryAxisLabel = new AxisLabel();
             primaryAxis.Label = new AxisLabel[1] { primaryAxisLabel };
-            // Gridlines count as visible when the gridline enum value is 2 or more. Values 0 and 1
+            // Gridlines count as visible for major or both gridlines. None and minor
             // give false.
-            primaryAxis.GridlinesVisible = Utils.createValueHolderBoolean((int)chartStyleInternal.GroupAxisXGridLine >= 2);
+            primaryAxis.GridlinesVisible = Utils.createValueHolderBoolean(chartStyleInternal.GroupAxisXGridLine >= CrGridTypeEnum.crGridTypeMajor);
             elementChart2Properties.Plot.CategoryAxis = new Axis[1] { primaryAxis };
             Axis dataAxis = new Axis();
             AxisAxisTitle dataAxisTitle = new AxisAxisTitle();
@@ -263,7 +263,7 @@ namespace ReportReader
                 dataAxisTitle.showAutoTitleSpecified = true;
             }
             dataAxis.AxisTitle = new AxisAxisTitle[1] { dataAxisTitle };
-            dataAxis.GridlinesVisible = Utils.createValueHolderBoolean((int)chartStyleInternal.AxisYGridLine >= 2);
+            dataAxis.GridlinesVisible = Utils.createValueHolderBoolean(chartStyleInternal.AxisYGridLine >= CrGridTypeEnum.crGridTypeMajor);
             AxisLabel dataAxisLabel = new AxisLabel();
             dataAxis.Label = new AxisLabel[1] { dataAxisLabel };
             elementChart2Properties.Plot.DataAxis = new Axis[1] { dataAxis };
@@ -283,7 +283,7 @@ namespace ReportReader
             // The series axis alone carries a scale and a range. The bounds are written as strings
             // even when AutomaticScale is true.
             seriesAxis.AutomaticScale = Utils.createValueHolderBoolean(chartStyleInternal.SeriesAutoRange);
-            seriesAxis.GridlinesVisible = Utils.createValueHolderBoolean((int)chartStyleInternal.SeriesAxisGridLine >= 2);
+            seriesAxis.GridlinesVisible = Utils.createValueHolderBoolean(chartStyleInternal.SeriesAxisGridLine >= CrGridTypeEnum.crGridTypeMajor);
             AxisRangeNumber axisRange = new AxisRangeNumber();
             // The min and max values are converted with the current culture's ToString, so the
             // decimal separator depends on the machine's locale.
