@@ -55,13 +55,12 @@ namespace ReportReader
 
             ReportGroupArea header = new ReportGroupArea();
             header.type = "PageHeader";
-            var headersI = doc.ReportDefinition.PageHeaderArea;
+            ISCRArea headerArea = doc.ReportDefinition.PageHeaderArea;
             // Returns null before the footer is read, so callers must handle a missing page area
             // pair.
-            if (headersI == null)
+            if (headerArea == null)
                 return null;
 
-            ISCRArea headerArea = headersI;
             header.AreaProperties = new AreaProperties();
             extractAreaProperties(header.AreaProperties, headerArea.Format);
             ssc.extractSections(header, headerArea.Sections, "PageHeader");
@@ -170,15 +169,13 @@ namespace ReportReader
             System.Collections.Generic.List<ValueRangeListValueRange > vr = new System.Collections.Generic.List<ValueRangeListValueRange>();
             foreach (Filter f in filters)
             {
-                string className = f.ClassName;
                 FilterItems filterItems = f.FilterItems;
                 string formula = "";
                 // Item texts are joined with no separator. Two items "a" and "b" give the formula
                 // "ab".
                 foreach (FilterItem item in filterItems)
                 {
-                    string formulaPart = item.ComputeText();
-                    formula += formulaPart;
+                    formula += item.ComputeText();
                 }
                 ValueRangeListValueRange v = new ValueRangeListValueRange();
                 v.name = f.Name;
@@ -302,7 +299,6 @@ namespace ReportReader
         {
             try
             {
-                short oldApiID = context.oldApiID;
                 CRPrintEngine.PrintEngine.GroupOptions gp = CRPrintEngine.PrintEngine.getGroupOptions(context.oldApiID,i);
                 // Hierarchical grouping is reported only for a positive hierarchicalSorting. The
                 // parent field is then referenced as a database field.
@@ -317,8 +313,8 @@ namespace ReportReader
                 propsToFill.RepeatGroupHeader = Utils.createValueHolderBoolean(gp.repeatGroupHeader != 0);
                 propsToFill.KeepGroupTogether = Utils.createValueHolderBoolean(gp.keepGroupTogether != 0);
 
-                string groupNameFormulaString = CRPrintEngine.PrintEngine.getNthGroupNameFormula(oldApiID, i);
-                List<PropertyFormula> tmpF = new List<PropertyFormula>();
+                string groupNameFormulaString = CRPrintEngine.PrintEngine.getNthGroupNameFormula(context.oldApiID, i);
+                List<PropertyFormula> formulas = new List<PropertyFormula>();
                 // A null or empty group name formula adds nothing and leaves CustomizeGroupName
                 // unset.
                 if (groupNameFormulaString!=null && groupNameFormulaString.Length > 0)
@@ -329,7 +325,7 @@ namespace ReportReader
                     f.TextData = Utils.createTextData(groupNameFormulaString);
                     f.Name = Utils.createValueHolderString("group name formula");
                     f.propertyType = "group name formula";
-                    tmpF.Add(f);
+                    formulas.Add(f);
                     propsToFill.CustomizeGroupName = Utils.createValueHolderInt(2);
                 }
                 
@@ -347,9 +343,8 @@ namespace ReportReader
                         gbs.SortDirection = Utils.createValueHolderInt(sf.sortDirection);
                         gbs.BySummaryOthers = Utils.createValueHolderInt(gp.discardOtherGroups);
                         gbs.BySummaryOthersGroupName = Utils.createValueHolderString(gp.notInTopOrBottomNName);
-                        short topOrBottomN = gp.topOrBottomNGroups;
                         // Offset by 50. A topOrBottomNGroups of 2 gives 52.
-                        gbs.SumSortType = Utils.createValueHolderInt(50 + topOrBottomN);
+                        gbs.SumSortType = Utils.createValueHolderInt(50 + gp.topOrBottomNGroups);
 
                         ISCRField field = context.NewReportClientDocument.DataDefController.FindFieldByFormulaForm(sf.name);
 
@@ -399,10 +394,10 @@ namespace ReportReader
                     // used for the group name formula.
                     f.BasicSyntax = Utils.createValueHolderInt(cfSortDir.Syntax == CrFormulaSyntaxEnum.crFormulaSyntaxBasic ? 1002 : 1001);
                     f.TextData = Utils.createTextData(cfSortDir.Text);
-                    tmpF.Add(f);
+                    formulas.Add(f);
                 }
 
-                propsToFill.PropertyFormula = tmpF.ToArray();
+                propsToFill.PropertyFormula = formulas.ToArray();
             }
             catch (InvalidOperationException e)
             {

@@ -132,7 +132,7 @@ namespace ReportReader
             {
                 propFormulas.Add(Utils.createPropertyFormula("keep together", f[CrSectionAreaFormatConditionFormulaTypeEnum.crSectionAreaConditionFormulaTypeEnableKeepTogether]));
             }
-            // The colour enum is stored as its plain integer value.
+            // The colour, a uint, is stored as an int.
             props.BackgroundColor = Utils.createValueHolderInt((int)format.BackgroundColor);
             if (f[CrSectionAreaFormatConditionFormulaTypeEnum.crSectionAreaConditionFormulaTypeBackgroundColor].Text != null)
             {
