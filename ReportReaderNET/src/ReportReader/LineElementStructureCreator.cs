@@ -73,17 +73,17 @@ namespace ReportReader
         private LinePropertiesEndSection[] getEndSection(string crSectionName)
         {
             ReportDefinition reportDefinition = context.NewReportClientDocument.ReportDefinition;
-            Section sectionWithObuject = reportDefinition.FindSectionByName(crSectionName);
+            Section endSection = reportDefinition.FindSectionByName(crSectionName);
             LinePropertiesEndSection lpes = new LinePropertiesEndSection();
-            lpes.area = getSectionName(sectionWithObuject);
-            lpes.sectionIndex = getSectionIndex(sectionWithObuject);
+            lpes.area = getSectionName(endSection);
+            lpes.sectionIndex = getSectionIndex(endSection);
 
             int groupDirection;
             // The sign of groupDirection sets the scan direction; 0 means the section is not a
             // group section, and then no group index is written.
-            if (sectionWithObuject.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupFooter)
+            if (endSection.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupFooter)
                 groupDirection = -1;
-            else if (sectionWithObuject.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupHeader)
+            else if (endSection.Kind == CrAreaSectionKindEnum.crAreaSectionKindGroupHeader)
                 groupDirection = 1;
             else
                 groupDirection = 0;
@@ -99,14 +99,14 @@ namespace ReportReader
                 for (int i = start; i >= 0 || i < reportDefinition.Areas.Count; i += groupDirection)
                 {
 
-                    ISCRArea ara = reportDefinition.Areas[i];
-                    if (ara.Kind == sectionWithObuject.Kind)
+                    ISCRArea area = reportDefinition.Areas[i];
+                    if (area.Kind == endSection.Kind)
                     {
                         bool found = false;
                         count++;
-                        foreach (Section sect in ara.Sections)
+                        foreach (Section sect in area.Sections)
                         {
-                            if (sect == sectionWithObuject)
+                            if (sect == endSection)
                             {
                                 found = true;
                                 break;

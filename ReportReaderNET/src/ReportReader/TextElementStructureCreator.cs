@@ -85,29 +85,26 @@ namespace ReportReader
         /// </summary>
         private void extractParagraphPartProperties(List<Element> paragraphParts, ParagraphElement pe, ReportObject obj, Element newParagraphPart)
         {
-            Element newPart = newParagraphPart;
-            newPart.FontProperties = new FontProperties[] { extractFontProperties(context, pe.FontColor) };
+            newParagraphPart.FontProperties = new FontProperties[] { extractFontProperties(context, pe.FontColor) };
 
             if (pe.Kind == CrParagraphElementKindEnum.crParagraphElementKindText)
             {
-                ParagraphTextElement ate = pe as ParagraphTextElement;
+                ParagraphTextElement textElement = pe as ParagraphTextElement;
 
                 newParagraphPart.type = "TextPart";
 
-                string d = ate.Text;
-
-                newParagraphPart.TextData = Utils.createTextData(d);
+                newParagraphPart.TextData = Utils.createTextData(textElement.Text);
             }
             else
             {
-                ParagraphFieldElement pse = pe as ParagraphFieldElement;
+                ParagraphFieldElement fieldElement = pe as ParagraphFieldElement;
 
                 newParagraphPart.type = "FieldPart";
 
                 Reference reference = new Reference();
                 reference.name = "field";
 
-                FieldFormat format = pse.FieldFormat;
+                FieldFormat format = fieldElement.FieldFormat;
                 newParagraphPart.BooleanProperties = FieldElementStructureCreator.extractBooleanProperties(format.BooleanFormat);
                 newParagraphPart.DateProperties = FieldElementStructureCreator.extractDateProperties(format.DateFormat);
                 newParagraphPart.DateTimeProperties = FieldElementStructureCreator.extractDateTimeProperties(format.DateTimeFormat);
@@ -116,7 +113,7 @@ namespace ReportReader
                 newParagraphPart.NumberProperties = new FieldElementStructureCreator(context).extractNumberProperties(obj, currentEmbElementIndex, format.NumericFormat);
                 newParagraphPart.TimeProperties = FieldElementStructureCreator.extractTimeProperties(format.TimeFormat);
 
-                String datasource = pse.DataSource;
+                String datasource = fieldElement.DataSource;
                 // A braced source names a field directly. "{@Total}" becomes "@Total", and its
                 // first character '@' selects FormulaField. The braces must enclose at least one
                 // character, or indexing the first character throws.
@@ -168,7 +165,7 @@ namespace ReportReader
 
                 newParagraphPart.Reference = new Reference[] { reference };
 
-                // Only field parts advance the index, and only after line 104 has used it. The
+                // Only field parts advance the index, and only after the number format has used it. The
                 // first embedded field in the object is passed 0, the second 1, and text parts
                 // never shift the numbering.
                 currentEmbElementIndex++;
@@ -207,9 +204,9 @@ namespace ReportReader
             return "#Unknown";
         }
 
-        private CrSummaryOperationEnum getSummaryOperationTypeFromString(string p)
+        private CrSummaryOperationEnum getSummaryOperationTypeFromString(string operationName)
         {
-            switch (p.ToLower())
+            switch (operationName.ToLower())
             {
                 case "average": return CrSummaryOperationEnum.crSummaryOperationAverage;
                 case "correlation": return CrSummaryOperationEnum.crSummaryOperationCorrelation;
@@ -269,33 +266,33 @@ namespace ReportReader
         /// </summary>
         internal static FontProperties extractFontProperties(ReportReaderContext context, FontColor fontColor, bool convertToTwips)
         {
-            FontColorConditionFormulas fcff = fontColor.ConditionFormulas;
+            FontColorConditionFormulas conditionFormulas = fontColor.ConditionFormulas;
             FontProperties result = new FontProperties();
             List<PropertyFormula> formulas = new List<PropertyFormula>();
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("font style", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle]));
+                    formulas.Add(Utils.createPropertyFormula("font style", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStyle]));
                 }
             }
             result.FontStyle = Utils.createValueHolderInt(getFontStyle(fontColor.Font));
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("font name", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName]));
+                    formulas.Add(Utils.createPropertyFormula("font name", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeName]));
                 }
             }
             result.FontName = Utils.createValueHolderString(Utils.correctFontNameIfNecessary(fontColor.Font.Name));
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("font size", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize]));
+                    formulas.Add(Utils.createPropertyFormula("font size", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeSize]));
                 }
             }
 
@@ -318,30 +315,30 @@ namespace ReportReader
             // The cast truncates, so 13.33 is stored as 13.
             result.FontSize = Utils.createValueHolderInt((int)fontsize);
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("font color", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor]));
+                    formulas.Add(Utils.createPropertyFormula("font color", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeColor]));
                 }
             }
             result.FontColor = Utils.createValueHolderColor(context, fontColor.Color);
 
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("strikeout", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout]));
+                    formulas.Add(Utils.createPropertyFormula("strikeout", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeStrikeout]));
                 }
             }
             result.Strikeout = Utils.createValueHolderBoolean(fontColor.Font.Strikethrough);
 
-            if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline] != null)
+            if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline] != null)
             {
-                if (fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline].Text != null)
+                if (conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline].Text != null)
                 {
-                    formulas.Add(Utils.createPropertyFormula("underline", fcff[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline]));
+                    formulas.Add(Utils.createPropertyFormula("underline", conditionFormulas[CrFontColorConditionFormulaTypeEnum.crFontColorConditionFormulaTypeUnderline]));
                 }
             }
             result.Underline = Utils.createValueHolderBoolean(fontColor.Font.Underline);
@@ -384,11 +381,11 @@ namespace ReportReader
             align.value = Utils.getHorizontalAlignment(p.Alignment);
             common.HorizontalAlign = new ValueHolderInt[] { align };
 
-            align = new ValueHolderInt();
+            ValueHolderInt color = new ValueHolderInt();
             // The raw colour value is stored as an int without conversion through the context,
             // unlike the colour in the font properties.
-            align.value = (int)p.FontColor.Color;
-            common.FontColor = new ValueHolderInt[] { align };
+            color.value = (int)p.FontColor.Color;
+            common.FontColor = new ValueHolderInt[] { color };
 
             newParagraph.CommonProperties = new ElementCommonProperties[] { common };
         }
@@ -399,7 +396,7 @@ namespace ReportReader
         /// Paragraphs pass a null format, so TextInterpretation is set only when a string field
         /// format is given. Indents are copied unchanged.
         /// </summary>
-        internal static void extractStringProperties(Element newParagraph, StringFieldFormat format, IndentAndSpacingFormat f)
+        internal static void extractStringProperties(Element el, StringFieldFormat format, IndentAndSpacingFormat f)
         {
             ElementStringProperties str = new ElementStringProperties();
             str.IndentFirstLine = Utils.createValueHolderInt(f.FirstLineIndent);
@@ -426,7 +423,7 @@ namespace ReportReader
                 str.TextInterpretation = Utils.createValueHolderInt(getTextFormat(format.TextFormat));
             }
 
-            newParagraph.StringProperties = new ElementStringProperties[] { str };
+            el.StringProperties = new ElementStringProperties[] { str };
         }
 
         /// <summary>
