@@ -98,11 +98,11 @@ namespace ReportReader
         /// <summary>
         /// A formula is added only when it exists and has text, under the given property name.
         /// </summary>
-        private void addIfExists(System.Collections.Generic.List<PropertyFormula> propFormulas, ConditionFormula conditionFormula, string p)
+        private void addIfExists(System.Collections.Generic.List<PropertyFormula> propFormulas, ConditionFormula conditionFormula, string property)
         {
             if (conditionFormula != null && conditionFormula.Text != null)
             {
-                propFormulas.Add(Utils.createPropertyFormula(p, conditionFormula));
+                propFormulas.Add(Utils.createPropertyFormula(property, conditionFormula));
             }
         }
 

@@ -56,7 +56,7 @@ namespace ReportReader
             return isMainReport() ? "" : "Sub_" + reportID;
         }
 
-        internal void addWarning(string p)
+        internal void addWarning(string warning)
         {
             // Warnings always bubble up to the root context, so only the main report's list is
             // ever filled.
@@ -67,11 +67,11 @@ namespace ReportReader
                 {
                     warnings = new List<string>();
                 }
-                warnings.Add(p);
+                warnings.Add(warning);
             }
             else
             {
-                parent.addWarning(p);
+                parent.addWarning(warning);
             }
 
         }

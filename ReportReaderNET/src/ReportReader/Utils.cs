@@ -212,8 +212,7 @@ namespace ReportReader
         {
             short objectindex = CRPrintEngine.PrintEngine.getNthObjectInSection(context.oldApiID, sectionCode,
                 elementIndex);
-            IntPtr h;
-            h = new IntPtr();
+            IntPtr h = new IntPtr();
             int s = 0;
             bool found = false;
             if (embElementIndex >= 0)
@@ -229,24 +228,23 @@ namespace ReportReader
 
             if (found && s > 3)
             {
-                CRPrintEngine.PrintEngine.FormulaSyntax s2;
-                s2 = new CRPrintEngine.PrintEngine.FormulaSyntax();
+                CRPrintEngine.PrintEngine.FormulaSyntax s2 = new CRPrintEngine.PrintEngine.FormulaSyntax();
                 s2.formulaSyntax = new Int16[2];
                 s2.StructSize = (Int16)Marshal.SizeOf<CRPrintEngine.PrintEngine.FormulaSyntax>(s2);
-                bool eq = CRPrintEngine.PrintEngine.getFormulaSyntax(context.oldApiID, ref s2);
-                if (eq)
+                bool hasSyntax = CRPrintEngine.PrintEngine.getFormulaSyntax(context.oldApiID, ref s2);
+                if (hasSyntax)
                 {
-                    bool __basic = false;
+                    bool basic = false;
                     if (s2.formulaSyntax[0] != 0)
                     {
-                        __basic = true;
+                        basic = true;
                     }
 
                     StringBuilder formularesult = new StringBuilder(s);
                     CRPrintEngine.PrintEngine.getHandleStringW(h, formularesult, (short)s);
                     string formulaAsString = formularesult.ToString();
                     PropertyFormula nc = new PropertyFormula();
-                    nc.BasicSyntax = createValueHolderInt(__basic ? 1002 : 1001);
+                    nc.BasicSyntax = createValueHolderInt(basic ? 1002 : 1001);
                     nc.Name = createValueHolderString(name);
                     nc.propertyType = name;
                     TextData td = new TextData();
@@ -361,7 +359,7 @@ namespace ReportReader
             List<Reference> references = new List<Reference>();
 
 
-            string fieldname = ((FieldDefinition) f).FormulaName;
+            string fieldname = f.FormulaName;
             fieldname = trimAwayBrackets(fieldname);
             if (fieldname.StartsWith("#"))
             {
@@ -853,7 +851,7 @@ namespace ReportReader
             return totrim;
         }
 
-        internal static decimal respectFontSizeDifference(string p, decimal size)
+        internal static decimal respectFontSizeDifference(string fontName, decimal size)
         {
             if (internalMappings == null)
             {
@@ -863,25 +861,25 @@ namespace ReportReader
             double dsize = (double)size;
             foreach (FontMappingsFontMapping m in internalMappings.FontMapping)
             {
-                if (m.OldFont.name.ToLower().Equals(p.ToLower()))
+                if (m.OldFont.name.ToLower().Equals(fontName.ToLower()))
                 {
-                    double seledsize = 0;
-                    double selres = 1;
+                    double nearestOldSize = 0;
+                    double ratio = 1;
                     foreach (FontMappingsFontMappingSizeMapping mm in m.SizeMapping)
                     {
-                        double atdsize = mm.oldsize;
-                        if (Math.Abs(dsize - atdsize) < Math.Abs(dsize - seledsize))
+                        double oldSize = mm.oldsize;
+                        if (Math.Abs(dsize - oldSize) < Math.Abs(dsize - nearestOldSize))
                         {
-                            seledsize = atdsize;
-                            selres = mm.newsize / atdsize;
-                            if (Math.Abs(dsize - atdsize) < 0.01)
+                            nearestOldSize = oldSize;
+                            ratio = mm.newsize / oldSize;
+                            if (Math.Abs(dsize - oldSize) < 0.01)
                             {
                                 break;
                             }
                         }
                     }
 
-                    return (decimal)(dsize * selres);
+                    return (decimal)(dsize * ratio);
                 }
             }
 
@@ -996,11 +994,11 @@ namespace ReportReader
             return field;
         }
 
-        private static ISCRField getFieldInfo(ReportReaderContext context, string p)
+        private static ISCRField getFieldInfo(ReportReaderContext context, string fieldName)
         {
-            p = p.Substring(p.IndexOf('{'));
-            p = p.Substring(0, p.IndexOf('}') + 1);
-            return context.NewReportClientDocument.DataDefController.FindFieldByFormulaForm(p);
+            fieldName = fieldName.Substring(fieldName.IndexOf('{'));
+            fieldName = fieldName.Substring(0, fieldName.IndexOf('}') + 1);
+            return context.NewReportClientDocument.DataDefController.FindFieldByFormulaForm(fieldName);
         }
 
         internal static Field createFieldFromSummaryField(ISCRField origField)
