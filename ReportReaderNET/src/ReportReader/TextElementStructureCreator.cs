@@ -165,9 +165,9 @@ namespace ReportReader
 
                 newParagraphPart.Reference = new Reference[] { reference };
 
-                // Only field parts advance the index, and only after the number format has used it. The
-                // first embedded field in the object is passed 0, the second 1, and text parts
-                // never shift the numbering.
+                // Only field parts advance the index, and only after the number format has used
+                // it. The first embedded field in the object is passed 0, the second 1, and text
+                // parts never shift the numbering.
                 currentEmbElementIndex++;
             }
 
